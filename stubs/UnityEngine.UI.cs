@@ -1,0 +1,4 @@
+// Stands in for the Unity engine: UnityEngine.UI.
+namespace UnityEngine.UI;
+
+public class Text { public string text; }
