@@ -21,7 +21,7 @@ while (Console.ReadLine() is { } line)
 void Load()
 {
     var body = new Rigidbody2D();
-    var bird = new GameObject("Bird", body, new BirdScript { birdRigidBody = body }) { layer = 3, activeSelf = false };
+    var bird = new GameObject("Bird", body, new Collider2D(), new BirdScript { birdRigidBody = body }) { layer = 3, activeSelf = false };
     var gameOver = new GameObject("GameOver") { activeSelf = false };
     logic = new() { scoreText = new() { text = "0" }, GameOverScreen = gameOver };
     var spawner = new GameObject(null, new pipeSpawnerScreen { pipe = new("Pipe", new MovementScript(), new MiddlePipeScript()) }) { activeSelf = false, transform = { position = new(20, 0, 0) } };
@@ -40,6 +40,6 @@ void Frame()
     body.linearVelocity.y -= 9.81f * Time.deltaTime;
     var at = bird.transform.position += new Vector3(body.linearVelocity.x, body.linearVelocity.y, 0) * Time.deltaTime;
     foreach (var pipe in scene.Where(o => o.tag == "Pipe" && Math.Abs(o.transform.position.x - at.x) < 1 && met.Add(o)))
-        if (Math.Abs(pipe.transform.position.y - at.y) < 3) pipe.SendMessage("OnTriggerEnter2D", new Collider2D { gameObject = bird });
+        if (Math.Abs(pipe.transform.position.y - at.y) < 3) pipe.SendMessage("OnTriggerEnter2D", bird.GetComponent<Collider2D>());
         else bird.SendMessage("OnCollisionEnter2D", new Collision2D());
 }
