@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class pipeSpawnerScreen : MonoBehaviour
 {
-    public float spwnRate = 2f;
+    public float spawnRate = 2f;
     public GameObject pipe;
     public float heightOffSet = 10f;
     private float timer;
@@ -14,7 +14,7 @@ public class pipeSpawnerScreen : MonoBehaviour
     private void Update()
     {
         
-        if (timer < spwnRate)
+        if (timer < spawnRate)
         {
             timer += Time.deltaTime;
         } 
